@@ -168,14 +168,12 @@ public static class StringExtensions
       {
         // ContainsKey and then the indexer means two lookups per mapped character.
         if (lookupTable.ContainsKey(curChar))
-          sb.Append(lookupTable[curChar]);
+          sb.Append(lookupTable[curChar].ToLower());
         else
           sb.Append(curChar);
       }
     }
-    // Lowercasing the whole result also lowercases source letters, not only the hex digits, so
-    // "\'C0" comes out as "\'c0".
-    return sb.ToString().ToLower();
+    return sb.ToString();
   }
 
   /// <summary>

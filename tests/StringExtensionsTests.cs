@@ -12,7 +12,7 @@ public class StringExtensionsTests
   [Fact]
   public void ToRtfCharsEscapesMappedCharsInLowercaseHex()
   {
-    Assert.Equal("\\'31 \\'c7", "1 \u0627".ToRtfChars());
+    Assert.Equal("Ab \\'31 \\'c7", "Ab 1 \u0627".ToRtfChars());
   }
 
   [Fact]
