@@ -30,7 +30,7 @@ public static class StringExtensions
             if (curChar <= 127)
               result.Append(curChar);
             else
-              result.Append("\\u" + Convert.ToUInt32(curChar) + "?");
+              result.Append("\\u" + (short)curChar + "?");
             break;
           }
       }
@@ -196,11 +196,11 @@ public static class StringExtensions
       // Only lowercase 'e' is matched, so 'E' passes through.
       if (curChar == 'e')
         sb.Append(new string(chr).ToRtfChars());
+      else if (curChar == '{' || curChar == '}' || curChar == '\\')
+        sb.Append("\\" + curChar);
       else
         sb.Append(curChar);
     }
-    // Other characters are appended without escaping, so braces or backslashes in the source
-    // change the RTF structure.
     return @"{\rtf {\fonttbl {\f0 Times New Roman;}} \f0\fs12 " + sb.ToString() + @"}";
   }
 }

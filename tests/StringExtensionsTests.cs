@@ -7,6 +7,8 @@ public class StringExtensionsTests
   public void ToUnicodeEscapedCharsEscapesRtfSyntaxAndNonAscii()
   {
     Assert.Equal("a\\{b\\}\\\\c \\u1575?", "a{b}\\c \u0627".ToUnicodeEscapedChars());
+    // Above U+7FFF the number is written as a signed 16-bit value.
+    Assert.Equal("\\u-30050?", "\u8A9E".ToUnicodeEscapedChars());
   }
 
   [Fact]
@@ -19,6 +21,7 @@ public class StringExtensionsTests
   public void ToRtfTestWrapsSourceAndReplacesLowercaseE()
   {
     Assert.Equal("{\\rtf {\\fonttbl {\\f0 Times New Roman;}} \\f0\\fs12 Ex\u00EB}", "Exe".ToRtfTest());
+    Assert.Equal("{\\rtf {\\fonttbl {\\f0 Times New Roman;}} \\f0\\fs12 \\{x\\}\\\\}", "{x}\\".ToRtfTest());
   }
 
   [Theory]
