@@ -187,15 +187,13 @@ public static class StringExtensions
       return null;
     }
 
-    System.Text.Encoding T = System.Text.Encoding.Unicode;
-    char[] chr;
-    chr = T.GetChars(new byte[2] { 235, 0 });//235為帶分音符號的小寫e字母(ë)
+    char[] eWithDiaeresis = Encoding.Unicode.GetChars(new byte[2] { 235, 0 });//235為帶分音符號的小寫e字母(ë)
     StringBuilder sb = new StringBuilder();
     foreach (char curChar in source)
     {
       // Only lowercase 'e' is matched, so 'E' passes through.
       if (curChar == 'e')
-        sb.Append(new string(chr).ToRtfChars());
+        sb.Append(new string(eWithDiaeresis).ToRtfChars());
       else if (curChar == '{' || curChar == '}' || curChar == '\\')
         sb.Append("\\" + curChar);
       else
